@@ -105,16 +105,97 @@ public class mainMenu : MonoBehaviour {
     private int thumbHeight;
     private int thumbLeftShift;
     private string aboutTextString;
-    public void Start () {}
-    public void OnGUI () {}
-    public void mainMenuGui () {}
-    public void levelSelectGui () {}
-    public void selectHoleGui () {}
-    public void settingsGui () {}
+    public void Start () {
+        TOTAL_LEVELS = 3;
+        levelNames = new string[] {"Garden", "Desert", "Castle"};
+        controlNames = new string[] {"Set power", "Up down", "Swing", "Drag"};
+        goldTimeArray = new float[] {15, 20, 20, 20, 25, 25, 25, 30, 30};
+        BUTTON_W = 160 * mul;
+        BUTTON_H = 30 * mul;
+        BUTTON_X = (SCREEN_WIDTH - BUTTON_W) / 2;
+        BUTTON_Y_START = 60 * mul;
+        BUTTON_Y_DISP = 40 * mul;
+        backBtnRect = new Rect(10 * mul, SCREEN_HEIGHT - 40 * mul, 80 * mul, BUTTON_H);
+        buttonClickSound = Resources.Load<AudioClip>("buttonClick");
+        aboutTextString = "Drag to aim, set the power, sink the ball in few shots.";
+        loadData();
+        if (showLevelSelectionOnStart) curScreen = CUR_SCREEN.LEVEL_SELECET;
+        if (showHoleSelectionOnStart) curScreen = CUR_SCREEN.SELECT_HOLE;
+        showLevelSelectionOnStart = false;
+        showHoleSelectionOnStart = false;
+    }
+    public void OnGUI () {
+        SendMessage(new string[] {"mainMenuGui", "levelSelectGui", "selectHoleGui", "settingsGui", "aboutGui"}[(int)curScreen]);
+        if (curScreen != CUR_SCREEN.MAIN_MENU && GUI.Button(backBtnRect, "Back")) {
+            playButtonClickSound();
+            curScreen = curScreen == CUR_SCREEN.SELECT_HOLE ? CUR_SCREEN.LEVEL_SELECET : CUR_SCREEN.MAIN_MENU;
+        }
+    }
+    public void mainMenuGui () {
+        GUI.Label(new Rect(BUTTON_X, 20 * mul, BUTTON_W, BUTTON_H), "Time played: " + totalTimePlayed / 60 + " min");
+        string[] names = {"Championship", "Time Trial", "Settings", "About"};
+        for (int i = 0; i < names.Length; i++) {
+            if (!GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), names[i])) continue;
+            playButtonClickSound();
+            if (i < 2) gameMode = (GAME_MODES)i;
+            curScreen = i < 2 ? CUR_SCREEN.LEVEL_SELECET : (CUR_SCREEN)(i + 1);
+        }
+    }
+    public void levelSelectGui () {
+        for (int i = 0; i < TOTAL_LEVELS; i++) {
+            string stars = gameMode == GAME_MODES.CHAMPIONSHIP ? new string('*', playerChamStarArray[i]) : "";
+            if (!GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), (levelNames[i] + " " + stars).TrimEnd())) continue;
+            playButtonClickSound();
+            ballScript.currentCourse = i;
+            ballScript.currentHole = 0;
+            if (gameMode == GAME_MODES.TIME_TRIAL) curScreen = CUR_SCREEN.SELECT_HOLE;
+            else Application.LoadLevel("level");
+        }
+    }
+    public void selectHoleGui () {
+        for (int i = 0; i < 3; i++) {
+            int n = ballScript.currentCourse * 3 + i;
+            string text = "Hole " + (i + 1) + " gold " + goldTimeArray[n] + " best " + playerTimeArray[n].ToString("F1") + " " + new string('*', playerTTStarArray[n]);
+            if (!GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), text.TrimEnd())) continue;
+            playButtonClickSound();
+            ballScript.currentHole = i;
+            Application.LoadLevel("level");
+        }
+    }
+    public void settingsGui () {
+        string[] names = {"Controls: " + controlNames[(int)controlMode], "Hand: " + handMode, "Sound: " + (soundEnabled ? "On" : "Off")};
+        for (int i = 0; i < names.Length; i++) {
+            if (!GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), names[i])) continue;
+            if (i == 0) controlMode = (CONTROLS)(((int)controlMode + 1) % controlNames.Length);
+            if (i == 1) handMode = (HAND_MODE)(1 - (int)handMode);
+            if (i == 2) soundEnabled = !soundEnabled;
+            PlayerPrefs.SetInt("controlMode", (int)controlMode);
+            PlayerPrefs.SetInt("handMode", (int)handMode);
+            PlayerPrefs.SetInt("soundEnabled", soundEnabled ? 1 : 0);
+            playButtonClickSound();
+        }
+    }
     public void alertButtonClicked (string btnText) {}
-    public void aboutGui () {}
-    public void loadData () {}
-    public void playButtonClickSound () {}
+    public void aboutGui () {
+        GUI.Label(new Rect(BUTTON_X, BUTTON_Y_START, BUTTON_W, 4 * BUTTON_Y_DISP), aboutTextString);
+    }
+    public void loadData () {
+        controlMode = (CONTROLS)PlayerPrefs.GetInt("controlMode");
+        handMode = (HAND_MODE)PlayerPrefs.GetInt("handMode");
+        soundEnabled = PlayerPrefs.GetInt("soundEnabled", 1) == 1;
+        totalTimePlayed = PlayerPrefs.GetInt("totalTimePlayed");
+        playerChamStarArray = new int[TOTAL_LEVELS];
+        playerTimeArray = new float[TOTAL_LEVELS * 3];
+        playerTTStarArray = new int[TOTAL_LEVELS * 3];
+        for (int i = 0; i < TOTAL_LEVELS * 3; i++) {
+            if (i < TOTAL_LEVELS) playerChamStarArray[i] = PlayerPrefs.GetInt("chamStar" + i);
+            playerTimeArray[i] = PlayerPrefs.GetFloat("ttTime" + i);
+            playerTTStarArray[i] = PlayerPrefs.GetInt("ttStar" + i);
+        }
+    }
+    public void playButtonClickSound () {
+        if (soundEnabled) AudioSource.PlayClipAtPoint(buttonClickSound, Vector3.zero);
+    }
     /// <summary>
     /// Static, so it can be called without a mainMenu instance.
     /// </summary>

@@ -6,6 +6,12 @@ using System;
 /// </summary>
 [System.Serializable]
 public class startup : MonoBehaviour {
-    public void Start () {}
+    public void Start () {
+        mainMenu.SCREEN_WIDTH = Screen.width;
+        mainMenu.SCREEN_HEIGHT = Screen.height;
+        mainMenu.retinaDisplay = Screen.width >= 960;
+        mainMenu.mul = mainMenu.retinaDisplay ? 2 : 1;
+        Application.LoadLevel("mainMenu");
+    }
     public void Main () {}
 }
