@@ -165,7 +165,7 @@ public class ballScript : MonoBehaviour {
     }
     public void Start () {
         thisTransform = transform;
-        thisRigidbody = GetComponent<Rigidbody>();
+        thisRigidbody = gameObject.GetComponent<Rigidbody>();
         if (currentHole == 0) shotsArray = new int[3];
         xSpeed = 0.5f;
         pauseBtnRect = new Rect(mainMenu.SCREEN_WIDTH - 90 * mul, 10 * mul, 80 * mul, 30 * mul);
@@ -209,17 +209,17 @@ public class ballScript : MonoBehaviour {
         string text = "Hole " + (currentHole + 1) + " Par " + levelParArray[currentHole] + " Shots " + shotCount;
         GUI.Label(new Rect(10 * mul, 10 * mul, 200 * mul, 30 * mul), mainMenu.gameMode == GAME_MODES.TIME_TRIAL ? "Time " + timePlayed.ToString("F1") : text);
         if (GUI.Button(pauseBtnRect, "Pause")) pauseGame();
-        if (ballIsStanding) SendMessage("powerMeterGui" + ((int)mainMenu.controlMode + 1));
+        if (!ballIsStanding) return;
+        GUI.Label(powerMeter1Rect, (mainMenu.controlMode == CONTROLS.SWING ? "Swing " : "Power ") + Mathf.RoundToInt(strikePowerVal * 100));
+        SendMessage("powerMeterGui" + ((int)mainMenu.controlMode + 1));
     }
     public void powerMeterGui1 () {
-        GUI.Label(powerMeter1Rect, "Power " + Mathf.RoundToInt(strikePowerVal * 100));
         if (GUI.Button(meter1strikeBtnRect, "Strike")) strikeTheBall();
     }
     public void powerMeterUpdate1 () {
         if (Input.GetMouseButton(0) && powerMeter1Rect.Contains(new Vector3(curX, curY, 0))) strikePowerVal = (powerMeter1Rect.yMax - curY) / powerMeter1Rect.height;
     }
     public void powerMeterGui2 () {
-        GUI.Label(powerMeter1Rect, "Power " + Mathf.RoundToInt(strikePowerVal * 100));
         if (!GUI.Button(meter2strikeBtnRect, powerMeter2start ? "Strike" : "Start")) return;
         if (powerMeter2start) strikeTheBall();
         else powerMeter2start = true;
@@ -230,9 +230,7 @@ public class ballScript : MonoBehaviour {
         if (strikePowerVal >= 1) powerMeter2decrease = true;
         if (strikePowerVal <= 0) powerMeter2decrease = false;
     }
-    public void powerMeterGui3 () {
-        GUI.Label(powerMeter3Rect, "Swing " + Mathf.RoundToInt(strikePowerVal * 100));
-    }
+    public void powerMeterGui3 () {}
     public void powerMeterUpdate3 () {
         if (Input.GetMouseButtonDown(0)) {
             settingPowerNow = powerMeter3Rect.Contains(new Vector3(curX, curY, 0));
@@ -240,13 +238,9 @@ public class ballScript : MonoBehaviour {
         }
         if (!settingPowerNow) return;
         strikePowerVal = Mathf.Clamp01((curY - sliderThumbY) / powerMeter3Rect.height);
-        if (Input.GetMouseButton(0)) return;
-        settingPowerNow = false;
-        strikeTheBall();
+        if (!Input.GetMouseButton(0)) strikeTheBall();
     }
-    public void powerMeterGui4 () {
-        GUI.Label(powerMeter1Rect, "Power " + Mathf.RoundToInt(strikePowerVal * 100));
-    }
+    public void powerMeterGui4 () {}
     public void powerMeterUpdate4 () {
         if (Input.GetMouseButtonDown(0)) {
             meter4Start = true;
@@ -257,10 +251,8 @@ public class ballScript : MonoBehaviour {
         Xd = startX - curX;
         Yd = curY - sliderThumbY;
         strikePowerVal = Mathf.Clamp01(new Vector3(Xd, Yd, 0).magnitude / meter4MaxVectorDistance);
-        if (strikePowerVal > 0) playerXrotation = Mathf.Atan2(Xd, Yd) * Mathf.Rad2Deg;
-        if (Input.GetMouseButton(0)) return;
-        meter4Start = false;
-        strikeTheBall();
+        playerXrotation = Mathf.Atan2(Xd, Yd) * Mathf.Rad2Deg;
+        if (!Input.GetMouseButton(0)) strikeTheBall();
     }
     public void pauseGui () {
         Rect rect = new Rect(mainMenu.BUTTON_X, mainMenu.BUTTON_Y_START, mainMenu.BUTTON_W, mainMenu.BUTTON_H);
@@ -363,7 +355,7 @@ public class ballScript : MonoBehaviour {
         curInGameScreen = CUR_INGAME_SCREEN.PAUSE_MENU;
     }
     public void switchControls () {
-        mainMenu.controlMode = (CONTROLS)(((int)mainMenu.controlMode + 1) % mainMenu.controlNames.Length);
+        mainMenu.controlMode = (CONTROLS)(((int)mainMenu.controlMode + 1) % 4);
         PlayerPrefs.SetInt("controlMode", (int)mainMenu.controlMode);
         setInitialStrikePower();
     }
@@ -371,6 +363,7 @@ public class ballScript : MonoBehaviour {
         strikePowerVal = mainMenu.controlMode == CONTROLS.SET_POWER ? 0.5f : 0;
         powerMeter2start = false;
         powerMeter2decrease = false;
+        settingPowerNow = false;
         meter4Start = false;
     }
     public void playButtonClickSound () {}

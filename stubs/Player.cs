@@ -1,5 +1,4 @@
-// A plain stand-in for the Unity player: scenes, frames, physics and input from typed commands;
-// it prints each new screen as text.
+// A plain stand-in for the Unity player: runs the scenes from typed commands, prints each screen.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,17 +20,15 @@ public static class Player {
         next = "startup";
         string shown = null, line = "frames 2";
         do {
-            string[] words = line.Split(' ', 2);
-            string arg = words.Length > 1 ? words[1] : "";
-            int frames = 2;
-            if (words[0] == "click") pressed = arg;
-            if (words[0] == "frames") frames = int.Parse(arg);
-            if (words[0] == "down" || words[0] == "move") Input.mousePosition = new Vector3(float.Parse(arg.Split(' ')[0]), float.Parse(arg.Split(' ')[1]), 0);
-            if (words[0] == "down") Input.held = Input.down = true;
-            if (words[0] == "up") Input.held = false;
-            if (words[0] == "hit") CallAll("OnCollisionEnter", new Collision());
-            if (words[0] == "trigger") CallAll("OnTriggerExit", new Collider { name = arg });
-            if (words[0] == "background") CallAll("OnApplicationPause", true);
+            string command = line.Split(' ')[0], arg = line.Substring(command.Length).Trim();
+            int frames = command == "frames" ? int.Parse(arg) : 2;
+            if (command == "click") pressed = arg;
+            if (command == "down" || command == "move") Input.mousePosition = new Vector3(float.Parse(arg.Split(' ')[0]), float.Parse(arg.Split(' ')[1]), 0);
+            if (command == "down") Input.held = Input.down = true;
+            if (command == "up") Input.held = false;
+            if (command == "hit") CallAll("OnCollisionEnter", new Collision());
+            if (command == "trigger") CallAll("OnTriggerExit", new Collider { name = arg });
+            if (command == "background") CallAll("OnApplicationPause", true);
             for (int i = 0; i < frames; i++) Frame();
             pressed = null;
             GameObject ball = objects.Find(o => o.name == "ball");
@@ -46,11 +43,9 @@ public static class Player {
             string scene = next;
             next = null;
             objects.Clear();
-            GameObject obj = new GameObject(scene == "level" ? "ball" : scene);
-            if (scene == "startup") obj.AddComponent<startup>();
-            if (scene == "mainMenu") obj.AddComponent<mainMenu>();
-            if (scene == "level") obj.AddComponent<Rigidbody>();
-            if (scene == "level") obj.AddComponent<ballScript>();
+            if (scene == "startup") new GameObject(scene).AddComponent<startup>();
+            if (scene == "mainMenu") new GameObject(scene).AddComponent<mainMenu>();
+            if (scene == "level") new GameObject("ball").AddComponent<Rigidbody>().gameObject.AddComponent<ballScript>();
             CallAll("Start");
         }
         CallAll("Update");
@@ -64,7 +59,7 @@ public static class Player {
         Input.down = false;
     }
 
-    static void CallAll (string method, params object[] args) => objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList().ForEach(s => Call(s, method, args));
+    static void CallAll (string method, params object[] args) => objects.ForEach(o => o.components.ForEach(c => Call(c, method, args)));
 
     public static void Call (Component script, string method, params object[] args) => script.GetType().GetMethod(method)?.Invoke(script, args);
 }

@@ -11,7 +11,6 @@ public class Object { public string name; }
 public class Component : Object {
     public GameObject gameObject;
     public Transform transform => gameObject.transform;
-    public T GetComponent<T> () where T : Component => gameObject.GetComponent<T>();
     public void SendMessage (string methodName) => gameObject.components.ForEach(c => Player.Call(c, methodName));
 }
 
@@ -19,7 +18,6 @@ public class MonoBehaviour : Component {}
 public class Camera : Component {}
 public class Collider : Component {}
 public class Collision {}
-
 public class Transform : Component { public Vector3 position; }
 
 public class Rigidbody : Component {
@@ -82,8 +80,8 @@ public static class Mathf {
     public static float Sin (float f) => (float)Math.Sin(f);
     public static float Cos (float f) => (float)Math.Cos(f);
     public static float Atan2 (float y, float x) => (float)Math.Atan2(y, x);
-    public static int Clamp (int value, int min, int max) => Math.Min(Math.Max(value, min), max);
-    public static float Clamp01 (float value) => Math.Min(Math.Max(value, 0), 1);
+    public static int Clamp (int value, int min, int max) => Math.Clamp(value, min, max);
+    public static float Clamp01 (float value) => Math.Clamp(value, 0, 1);
     public static int RoundToInt (float f) => (int)Math.Round(f);
 }
 
