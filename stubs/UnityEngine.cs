@@ -61,7 +61,7 @@ public struct Vector3 {
     public float x, y, z;
     public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
     public static Vector3 zero => new Vector3(0, 0, 0);
-    public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
+    public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
     public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator * (Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
     public override string ToString () { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
@@ -75,11 +75,11 @@ public struct Rect {
 }
 
 public static class Mathf {
-    public const float Deg2Rad = (float)Math.PI / 180;
-    public const float Rad2Deg = 180 / (float)Math.PI;
-    public static float Sin (float f) => (float)Math.Sin(f);
-    public static float Cos (float f) => (float)Math.Cos(f);
-    public static float Atan2 (float y, float x) => (float)Math.Atan2(y, x);
+    public const float Deg2Rad = MathF.PI / 180;
+    public const float Rad2Deg = 180 / MathF.PI;
+    public static float Sin (float f) => MathF.Sin(f);
+    public static float Cos (float f) => MathF.Cos(f);
+    public static float Atan2 (float y, float x) => MathF.Atan2(y, x);
     public static int Clamp (int value, int min, int max) => Math.Clamp(value, min, max);
     public static float Clamp01 (float value) => Math.Clamp(value, 0, 1);
     public static int RoundToInt (float f) => (int)Math.Round(f);
