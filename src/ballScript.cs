@@ -355,7 +355,7 @@ public class ballScript : MonoBehaviour {
         curInGameScreen = CUR_INGAME_SCREEN.PAUSE_MENU;
     }
     public void switchControls () {
-        mainMenu.controlMode = (CONTROLS)(((int)mainMenu.controlMode + 1) % 4);
+        mainMenu.controlMode = (CONTROLS)(((int)mainMenu.controlMode + 1) % mainMenu.controlNames.Length);
         PlayerPrefs.SetInt("controlMode", (int)mainMenu.controlMode);
         setInitialStrikePower();
     }

@@ -166,7 +166,7 @@ public class mainMenu : MonoBehaviour {
         string[] names = {"Controls: " + controlNames[(int)controlMode], "Hand: " + handMode, "Sound: " + (soundEnabled ? "On" : "Off")};
         for (int i = 0; i < names.Length; i++) {
             if (!GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), names[i])) continue;
-            if (i == 0) controlMode = (CONTROLS)(((int)controlMode + 1) % 4);
+            if (i == 0) controlMode = (CONTROLS)(((int)controlMode + 1) % controlNames.Length);
             if (i == 1) handMode = (HAND_MODE)(1 - (int)handMode);
             if (i == 2) soundEnabled = !soundEnabled;
             PlayerPrefs.SetInt("controlMode", (int)controlMode);
