@@ -374,8 +374,8 @@ public class ballScript : MonoBehaviour {
     /// Unity calls these by name with these exact parameter types. A different signature is never
     /// called.
     /// </summary>
-    public void OnTriggerExit (Collider collision) {
-        if (collision.name == "hole" && !enteredHoleTrigger) holeTriggerEvent();
+    public void OnTriggerExit (Collider other) {
+        if (other.name == "hole" && !enteredHoleTrigger) holeTriggerEvent();
     }
     public void OnCollisionEnter (Collision collision) {
         playSoundFX(ballColSound);
